@@ -101,7 +101,7 @@ namespace Galvilix.Model.CSM
             set
             {
                 purchPrice = value;
-                ReCalMoney();
+                purchMoney = amount * value;
             }
         }
 
@@ -114,7 +114,7 @@ namespace Galvilix.Model.CSM
             set
             {
                 purchPriceExTax = value;
-                ReCalMoney();
+                purchMoneyExTax = amount * value;
             }
         }
 
@@ -127,7 +127,7 @@ namespace Galvilix.Model.CSM
             set
             {
                 salePrice = value;
-                ReCalMoney();
+                saleMoeny = amount * value;
             }
         }
 

@@ -206,7 +206,7 @@ namespace Galvilix.Model.OMP.Tests
         [Fact]
         public void Job4_ProfitAndLossOrders()
         {
-            PAndLOrderDetailInfo detail = new PAndLOrderDetailInfo { SubDetails = new ArrayList(), SalePrice = 2 };
+            PAndLOrderDetailInfo detail = new PAndLOrderDetailInfo { SubDetails = new ArrayList() };
             PAndLOrderSubDetailInfo first = new PAndLOrderSubDetailInfo { BillDetail = detail };
             PAndLOrderSubDetailInfo second = new PAndLOrderSubDetailInfo { BillDetail = detail };
             foreach (PAndLOrderSubDetailInfo line in new[] { first, second })
@@ -220,6 +220,7 @@ namespace Galvilix.Model.OMP.Tests
             first.WholeAmount = 2;
             first.OddAmount = 5;
             second.OddAmount = 4;
+            detail.SalePrice = 2;
 
             Assert.Equal(29, detail.Amount);
             Assert.Equal(43.50, detail.PurchMoney);
