@@ -191,6 +191,12 @@ namespace Galvilix.Model.OMP.Tests
             Assert.Equal("202612", busBill.BuildYM);
             Assert.Equal("20261210", busBill.BuildDate);
             Assert.Equal("E02", busBill.ExeMan.EmployeeCode);
+
+            busBill.BuildTime = string.Empty;
+            Assert.Equal(string.Empty, busBill.BuildYM);
+            Assert.Equal(string.Empty, busBill.BuildDate);
+            busBill.BuildTime = "202612";
+            Assert.Equal("202612", busBill.BuildDate);
         }
 
         [Fact]
@@ -200,7 +206,12 @@ namespace Galvilix.Model.OMP.Tests
 
             Assert.Equal("00010108", bill.ValidityDate);
             Assert.Equal(new DateTime(1, 1, 8), bill.Date);
-            Assert.Equal("00010101", bill.AccDate);
+            Assert.Equal(string.Empty, bill.BuildTime);
+            Assert.Equal(string.Empty, bill.AccDate);
+            Assert.Equal(string.Empty, bill.BillYM);
+
+            bill.Date = null;
+            Assert.Equal(new DateTime(1, 1, 8), bill.Date);
         }
 
         [Fact]
@@ -247,6 +258,12 @@ namespace Galvilix.Model.OMP.Tests
             bill.Date = new DateTime(2027, 1, 5);
             Assert.Equal("20270105", bill.ValidityDate);
             Assert.Equal(new DateTime(2027, 1, 5), bill.Date);
+            bill.Date = null;
+            Assert.Equal(new DateTime(2026, 12, 17), bill.Date);
+
+            ProfitAndLossOrderBillInfo newBill = new ProfitAndLossOrderBillInfo();
+            Assert.Equal(string.Empty, newBill.BuildDate);
+            Assert.Null(newBill.Date);
 
             bill.LocationCode = "L01";
             bill.WareHouseCode = "W01";
@@ -322,6 +339,13 @@ namespace Galvilix.Model.OMP.Tests
             Assert.Equal("王五", bill.Customer.LinkManName);
             Assert.Equal("DC1", bill.DmDC.Code);
             Assert.Equal("E09", bill.AuditedMan.EmployeeCode);
+
+            DistGroupBillInfo stored = new DistGroupBillInfo { DmMayTime = "20261101083000" };
+            stored.DmMaytimeUI = new DateTime(1, 1, 1, 9, 30, 15);
+            Assert.Equal("20261101093015", stored.DmMayTime);
+            stored.DmMayTime = "20261101083000";
+            stored.DmMayDateUI = new DateTime(2026, 12, 24);
+            Assert.Equal("20261224083000", stored.DmMayTime);
 
             DistGroupGoodsInfo goods = new DistGroupGoodsInfo();
             goods.GoodsBaseBarCode = "6901234567890";

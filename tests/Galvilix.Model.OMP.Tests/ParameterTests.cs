@@ -37,6 +37,29 @@ namespace Galvilix.Model.OMP.Tests
             Assert.Equal("供应商", detail.Supp.SupplierName);
             Assert.Equal("C02", detail.GoodsCategory.CategoryCode);
 
+            OPLParamDetailInfo byCode = new OPLParamDetailInfo();
+            OPLParamDetailInfo byName = new OPLParamDetailInfo();
+            byCode.GoodsCategoryCode = "C03";
+            byCode.DCCode = "DC2";
+            byCode.FreshCode = "F02";
+            byCode.GoodsCode = "G02";
+            byCode.SuppCode = "SP2";
+            byName.GoodsCategoryName = "饮料";
+            byName.DCName = "北区配送中心";
+            byName.FreshName = "鲜奶";
+            byName.GoodsName = "果汁";
+            byName.SuppName = "乳业";
+            Assert.Equal(new[] { "C03", "DC2", "F02", "G02", "SP2", "饮料", "北区配送中心", "鲜奶", "果汁", "乳业" },
+                new[] { byCode.GoodsCategoryCode, byCode.DCCode, byCode.FreshCode, byCode.GoodsCode, byCode.SuppCode,
+                    byName.GoodsCategoryName, byName.DCName, byName.FreshName, byName.GoodsName, byName.SuppName });
+
+            byCode.GoodsWrap = new GoodsWrap { Goods = null };
+            byCode.GoodsCode = "G03";
+            byName.GoodsWrap = new GoodsWrap { Goods = null };
+            byName.GoodsName = "酸奶";
+            Assert.Equal("G03", byCode.GoodsCode);
+            Assert.Equal("酸奶", byName.GoodsName);
+
             GoodsParamInfo goodsParam = new GoodsParamInfo();
             goodsParam.GoodsWrap.Goods.GoodsCode = "G01";
             Assert.Equal("G01", goodsParam.GoodsCode);

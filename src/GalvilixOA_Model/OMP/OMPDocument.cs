@@ -70,7 +70,7 @@ namespace Galvilix.Model.OMP
         {
             get 
             {
-                return BuildTime.Substring(0, 6);
+                return BuildTime.Length > 6 ? BuildTime.Substring(0, 6) : BuildTime;
             }
         }
 
@@ -78,7 +78,7 @@ namespace Galvilix.Model.OMP
         {
             get
             {
-                return BuildTime.Substring(0, 8);
+                return BuildTime.Length > 8 ? BuildTime.Substring(0, 8) : BuildTime;
             }
         }
 
@@ -300,6 +300,7 @@ namespace Galvilix.Model.OMP
                 else
                 {
                     GoodsCategory = new CategoryInfo();
+                    GoodsCategory.CategoryCode = value;
                 }
             }
         }
@@ -323,6 +324,7 @@ namespace Galvilix.Model.OMP
                 else
                 {
                     GoodsCategory = new CategoryInfo();
+                    GoodsCategory.CategoryName = value;
                 }
             }
         }
@@ -346,6 +348,7 @@ namespace Galvilix.Model.OMP
                 else
                 {
                     DC = new NodeInfo();
+                    DC.Code = value;
                 }
             }
         }
@@ -369,6 +372,7 @@ namespace Galvilix.Model.OMP
                 else
                 {
                     DC = new NodeInfo();
+                    DC.Name = value;
                 }
             }
         }
@@ -393,6 +397,7 @@ namespace Galvilix.Model.OMP
                 else
                 {
                     Goods = new GoodsInfo();
+                    Goods.GoodsCode = value;
                 }
             }
         }
@@ -416,6 +421,7 @@ namespace Galvilix.Model.OMP
                 else
                 {
                     Goods = new GoodsInfo();
+                    Goods.GoodsName = value;
                 }
             }
         }
@@ -458,10 +464,16 @@ namespace Galvilix.Model.OMP
                     {
                         GoodsWrap.Goods.GoodsCode = value;
                     }
+                    else
+                    {
+                        GoodsWrap.Goods = new GoodsInfo();
+                        GoodsWrap.Goods.GoodsCode = value;
+                    }
                 }
                 else
                 {
                     GoodsWrap = new GoodsWrap();
+                    GoodsWrap.Goods.GoodsCode = value;
                 }
             }
         }
@@ -505,10 +517,16 @@ namespace Galvilix.Model.OMP
                     {
                         GoodsWrap.Goods.GoodsName = value;
                     }
+                    else
+                    {
+                        GoodsWrap.Goods = new GoodsInfo();
+                        GoodsWrap.Goods.GoodsName = value;
+                    }
                 }
                 else
                 {
                     GoodsWrap = new GoodsWrap();
+                    GoodsWrap.Goods.GoodsName = value;
                 }
             }
         }
@@ -571,6 +589,7 @@ namespace Galvilix.Model.OMP
                 else
                 {
                     Supp = new SupplierInfo();
+                    Supp.SupplierCode = value;
                 }
             }
         }
@@ -594,6 +613,7 @@ namespace Galvilix.Model.OMP
                 else
                 {
                     Supp = new SupplierInfo();
+                    Supp.SupplierName = value;
                 }
             }
         }

@@ -276,7 +276,7 @@ namespace Galvilix.Model.OMP
             }
             set
             {
-                dmMayTime = value.ToString("yyyyMMdd") + dmMaytTime;
+                dmMayTime = value.ToString("yyyyMMdd") + DmMaytimeUI.ToString("HHmmss");
                 dmMayDate = value.ToString("yyyyMMdd");
             }
         }
@@ -295,7 +295,7 @@ namespace Galvilix.Model.OMP
             }
             set
             {
-                dmMayTime = dmMayDate + value.ToString("HHmmss");
+                dmMayTime = DmMayDateUI.ToString("yyyyMMdd") + value.ToString("HHmmss");
                 dmMaytTime = value.ToString("HHmmss");
             }
         }

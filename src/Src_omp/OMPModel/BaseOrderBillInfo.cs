@@ -129,7 +129,7 @@ namespace Galvilix.Model.OMP
         {
             get
             {
-                return this.BuildTime.Substring(0, 6);
+                return this.BuildTime.Length > 6 ? this.BuildTime.Substring(0, 6) : this.BuildTime;
             }
         }
 
@@ -271,12 +271,13 @@ namespace Galvilix.Model.OMP
             get
             {
                 //失效日期为建档日期加上七天
+                string buildDate = this.BuildTime;
                 if (string.IsNullOrEmpty(BuildTime))
                 {
-                    BuildTime = "00010101";
+                    buildDate = "00010101";
                    
                 }
-                DateTime date = DateTime.Parse(this.BuildTime.Substring(0, 8).Insert(4, "-").Insert(7, "-"));
+                DateTime date = DateTime.Parse(buildDate.Substring(0, 8).Insert(4, "-").Insert(7, "-"));
                 date = date.AddDays((double)7.0);
                 return date.ToString("yyyyMMdd");
             }
@@ -301,7 +302,7 @@ namespace Galvilix.Model.OMP
             }
             set
             {
-                ValidityDate = value.Value.ToString("yyyyMMdd");
+                ValidityDate = value.HasValue ? value.Value.ToString("yyyyMMdd") : string.Empty;
             }
         }
        
@@ -464,7 +465,7 @@ namespace Galvilix.Model.OMP
         private string blankFinishTime;
         private NodeInfo buildDept;
         private EmployeeInfo buildMan;
-        private string buildTime;
+        private string buildTime = string.Empty;
         private bool isNewBill;      
         private EmployeeInfo modifyMan;
         private string modifyTime;

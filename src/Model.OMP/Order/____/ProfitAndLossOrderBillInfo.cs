@@ -248,7 +248,7 @@ namespace Galvilix.Model.OMP
         {
             get
             {
-                return BuildTime.Substring(0, 8);
+                return BuildTime.Length > 8 ? BuildTime.Substring(0, 8) : BuildTime;
             }
         }
 
@@ -323,13 +323,17 @@ namespace Galvilix.Model.OMP
             {
                 if (string.IsNullOrEmpty(ValidityDate))
                 {
+                    if (string.IsNullOrEmpty(BuildTime))
+                    {
+                        return null;
+                    }
                     DateTime date = DateTime.Parse(BuildTime.Substring(0, 8).Insert(4, "-").Insert(7, "-"));
                     date = date.AddDays(7);
                     return DateTime.ParseExact(date.ToString("yyyyMMdd"), "yyyyMMdd", null);
                 }
                 return DateTime.ParseExact(ValidityDate, "yyyyMMdd", null);
             }
-            set { ValidityDate =value.Value.ToString("yyyyMMdd"); }
+            set { ValidityDate =value.HasValue ? value.Value.ToString("yyyyMMdd") : string.Empty; }
         }
         #endregion
     }
