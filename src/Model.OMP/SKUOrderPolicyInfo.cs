@@ -301,10 +301,9 @@ namespace Galvilix.Model.OMP
             }
             set
             {
-                var v = value;
-                if (v != null)
+                if (value != null)
                 {
-                    switch (v)
+                    switch (value)
                     {
                         case "所有":
                             AmountControl.ControlArea = ControlAreaEnum.All;
@@ -358,10 +357,9 @@ namespace Galvilix.Model.OMP
             }
             set
             {
-                var v = value;
-                if (v != null)
+                if (value != null)
                 {
-                    switch (v)
+                    switch (value)
                     {
                         case "空项":
                             AmountControl.ControlPass = ControlPassEnum.None;
@@ -414,10 +412,9 @@ namespace Galvilix.Model.OMP
             }
             set
             {
-                var v = value;
-                if (v != null)
+                if (value != null)
                 {
-                    switch (v)
+                    switch (value)
                     {
                         case "空项":
                             AmountControl.ControlType = AControlTypeEnum.None;
@@ -475,10 +472,9 @@ namespace Galvilix.Model.OMP
             }
             set
             {
-                var v = value;
-                if (v != null)
+                if (value != null)
                 {
-                    switch (v)
+                    switch (value)
                     {
                         case "空项":
                             AmountControl.ControlMode = ControlModeEnum.None;
@@ -514,7 +510,7 @@ namespace Galvilix.Model.OMP
                 {
                     return null;
                 }
-                return new DateTime?(DateTime.ParseExact(this.AmountControl.BeginDate, "yyyyMMdd", null));
+                return DateTime.ParseExact(this.AmountControl.BeginDate, "yyyyMMdd", null);
             }
             set
             {
@@ -535,7 +531,7 @@ namespace Galvilix.Model.OMP
                 {
                     return null;
                 }
-                return new DateTime?(DateTime.ParseExact(this.AmountControl.EndDate, "yyyyMMdd", null));
+                return DateTime.ParseExact(this.AmountControl.EndDate, "yyyyMMdd", null);
             }
             set
             {
@@ -582,10 +578,9 @@ namespace Galvilix.Model.OMP
             }
             set
             {
-                var v = value;
-                if (v != null)
+                if (value != null)
                 {
-                    switch (v)
+                    switch (value)
                     {
                         case "空项":
                             WrapControl.ControlArea = ControlAreaEnum.None;
@@ -639,10 +634,9 @@ namespace Galvilix.Model.OMP
             }
             set
             {
-                var v = value;
-                if (v != null)
+                if (value != null)
                 {
-                    switch (v)
+                    switch (value)
                     {
                         case "空项":
                             WrapControl.ControlPass = ControlPassEnum.None;
@@ -703,10 +697,9 @@ namespace Galvilix.Model.OMP
             }
             set
             {
-                var v = value;
-                if (v != null)
+                if (value != null)
                 {
-                    switch (v)
+                    switch (value)
                     {
                         case "空项":
                             CenterControl.ControlType = CControlTypeEnum.None;
@@ -736,7 +729,7 @@ namespace Galvilix.Model.OMP
                 {
                     return null;
                 }
-                return new DateTime?(DateTime.ParseExact(this.CenterControl.BeginDate, "yyyyMMdd", null));
+                return DateTime.ParseExact(this.CenterControl.BeginDate, "yyyyMMdd", null);
             }
             set
             {
@@ -757,7 +750,7 @@ namespace Galvilix.Model.OMP
                 {
                     return null;
                 }
-                return new DateTime?(DateTime.ParseExact(this.CenterControl.EndDate, "yyyyMMdd", null));
+                return DateTime.ParseExact(this.CenterControl.EndDate, "yyyyMMdd", null);
             }
             set
             {
@@ -778,7 +771,7 @@ namespace Galvilix.Model.OMP
                 {
                     return null;
                 }
-                return new DateTime?(DateTime.ParseExact(this.DirectControl.BeginDate, "yyyyMMdd", null));
+                return DateTime.ParseExact(this.DirectControl.BeginDate, "yyyyMMdd", null);
             }
             set
             {
@@ -799,7 +792,7 @@ namespace Galvilix.Model.OMP
                 {
                     return null;
                 }
-                return new DateTime?(DateTime.ParseExact(this.DirectControl.EndDate, "yyyyMMdd", null));
+                return DateTime.ParseExact(this.DirectControl.EndDate, "yyyyMMdd", null);
             }
             set
             {
@@ -868,7 +861,7 @@ namespace Galvilix.Model.OMP
                 {
                     return null;
                 }
-                return new DateTime?(DateTime.ParseExact(this.TrafficControl.BeginDate, "yyyyMMdd", null));
+                return DateTime.ParseExact(this.TrafficControl.BeginDate, "yyyyMMdd", null);
             }
             set
             {
@@ -889,7 +882,7 @@ namespace Galvilix.Model.OMP
                 {
                     return null;
                 }
-                return new DateTime?(DateTime.ParseExact(this.TrafficControl.EndDate, "yyyyMMdd", null));
+                return DateTime.ParseExact(this.TrafficControl.EndDate, "yyyyMMdd", null);
             }
             set
             {
