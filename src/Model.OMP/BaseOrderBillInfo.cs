@@ -278,7 +278,7 @@ namespace Galvilix.Model.OMP
                    
                 }
                 DateTime date = DateTime.Parse(buildDate.Substring(0, 8).Insert(4, "-").Insert(7, "-"));
-                date = date.AddDays((double)7.0);
+                date = date.AddDays(7);
                 return date.ToString("yyyyMMdd");
             }
             set

@@ -221,7 +221,7 @@ namespace Galvilix.Model.OMP
         {
             get
             {
-                return GetEnumDescription(typeof(ControlPassEnum), (int)CPass);
+                return GetEnumDescription(typeof(ControlPassEnum), CPass);
             }
         }
 

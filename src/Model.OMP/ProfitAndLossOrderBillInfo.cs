@@ -328,8 +328,7 @@ namespace Galvilix.Model.OMP
                         return null;
                     }
                     DateTime date = DateTime.Parse(BuildTime.Substring(0, 8).Insert(4, "-").Insert(7, "-"));
-                    date = date.AddDays(7);
-                    return DateTime.ParseExact(date.ToString("yyyyMMdd"), "yyyyMMdd", null);
+                    return date.AddDays(7);
                 }
                 return DateTime.ParseExact(ValidityDate, "yyyyMMdd", null);
             }

@@ -189,7 +189,6 @@ namespace Galvilix.Model.OMP
                 if (value != string.Empty)
                 {
                     this.FirstOrderDateAlias = DateTime.ParseExact(value, "yyyyMMdd", null);
-                    return;
                 }
             }
         }
