@@ -445,7 +445,7 @@ namespace Galvilix.Model.OMP
          public string SubGroup1Code
          {
              get { return Goods.SubGroup1.SubGroupCode; }
-             set { Goods.SubGroup1.SubGroupCode = value; ; }
+             set { Goods.SubGroup1.SubGroupCode = value; }
          }
 
          /// <summary>
@@ -454,7 +454,7 @@ namespace Galvilix.Model.OMP
          public string SubGroup2Code
          {
              get { return Goods.SubGroup2.SubGroupCode; }
-             set { Goods.SubGroup2.SubGroupCode = value; ; }
+             set { Goods.SubGroup2.SubGroupCode = value; }
          }
 
         /// <summary>

@@ -261,7 +261,7 @@ namespace Galvilix.Model.OMP
             {
                 switch (value)
                 {
-                    case "标准": Goods.MesureProperty = MesurePropertyTypeEnum.Standard; break; ;
+                    case "标准": Goods.MesureProperty = MesurePropertyTypeEnum.Standard; break;
                     case "计量": Goods.MesureProperty = MesurePropertyTypeEnum.Mesure; break;
                     case "称重": Goods.MesureProperty = MesurePropertyTypeEnum.Weighment; break;
                     default: Goods.MesureProperty = MesurePropertyTypeEnum.Other; break;
