@@ -756,13 +756,13 @@ namespace Galvilix.Model.OMP
                 }
                 else
                 {
-                    double aa = 0;
+                    double sumPurchTax = 0;
                     //多点
                     foreach (ApplyBillSubDetailInfo abs in this.SubDetails)
                     {
-                        aa = aa + Math.Round(abs.CSMCommon.PurchTax, 2, MidpointRounding.AwayFromZero);
+                        sumPurchTax = sumPurchTax + Math.Round(abs.CSMCommon.PurchTax, 2, MidpointRounding.AwayFromZero);
                     }
-                    return aa;
+                    return sumPurchTax;
                 }
             }
         }

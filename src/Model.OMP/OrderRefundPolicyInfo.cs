@@ -230,14 +230,14 @@ namespace Galvilix.Model.OMP
             string text = Enum.GetName(enumType, val);
             if (text == string.Empty || text == null)
                 return "";
-            System.Reflection.FieldInfo Field = enumType.GetField(text);
-            object[] objs = Field.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), true);
+            System.Reflection.FieldInfo field = enumType.GetField(text);
+            object[] objs = field.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), true);
             if (objs.Length > 0)
             {
-                System.ComponentModel.DescriptionAttribute Description = objs[0] as System.ComponentModel.DescriptionAttribute;
-                if (Description != null)
+                System.ComponentModel.DescriptionAttribute description = objs[0] as System.ComponentModel.DescriptionAttribute;
+                if (description != null)
                 {
-                    return Description.Description;
+                    return description.Description;
                 }
             }
             return text;

@@ -130,7 +130,7 @@ namespace Galvilix.Model.OMP
         public void ReCalSubSums()
         {
             double sumAmount = 0;
-            double sumPurchMoeney = 0;
+            double sumPurchMoney = 0;
             double sumPurchMoneyExTax = 0;
             if (this.SubDetails == null)
             {
@@ -139,11 +139,11 @@ namespace Galvilix.Model.OMP
             foreach (PAndLOrderSubDetailInfo info in this.SubDetails)
             {
                 sumAmount += info.Common.Amount;
-                sumPurchMoeney += info.Common.PurchMoney;
+                sumPurchMoney += info.Common.PurchMoney;
                 sumPurchMoneyExTax += info.Common.PurchMoneyExTax;
             }
             this.Detail.Amount = sumAmount;
-            this.Detail.PurchMoney = Math.Round(sumPurchMoeney, 2);
+            this.Detail.PurchMoney = Math.Round(sumPurchMoney, 2);
             this.Detail.PurchMoneyExTax = Math.Round(sumPurchMoneyExTax, 2);
         }
 
