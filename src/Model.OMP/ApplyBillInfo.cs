@@ -49,6 +49,7 @@ namespace Galvilix.Model.OMP
         {
             this.InDept = new NodeInfo();
             this.InCounter = new CounterInfo();
+            this.OrderProp = new OrderPropertyInfo();
         }
         #endregion
         #region 内部属性定义

@@ -270,7 +270,11 @@ namespace Galvilix.Model.OMP
         {
             get
             {
-                //失效日期为建档日期加上七天
+                //未设置失效日期时，失效日期为建档日期加上七天
+                if (!string.IsNullOrEmpty(this.validityDate))
+                {
+                    return this.validityDate;
+                }
                 string buildDate = this.BuildTime;
                 if (string.IsNullOrEmpty(BuildTime))
                 {

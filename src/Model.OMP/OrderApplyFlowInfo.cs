@@ -130,21 +130,41 @@ namespace Galvilix.Model.OMP
 
         public String OrderPropName
         {
-            set { OrderProp.OrderPropName = value; }
-            get { return OrderProp.OrderPropName; }
+            set
+            {
+                if (OrderProp == null)
+                    OrderProp = new OrderPropertyInfo();
+                OrderProp.OrderPropName = value;
+            }
+            get
+            {
+                if (OrderProp == null)
+                    OrderProp = new OrderPropertyInfo();
+                return OrderProp.OrderPropName;
+            }
         }
 
         public OrderPropertyTypeEnum OrderPropType
         {
-            set { OrderProp.OrderPropType = value; }
-            get { return OrderProp.OrderPropType; }
+            set
+            {
+                if (OrderProp == null)
+                    OrderProp = new OrderPropertyInfo();
+                OrderProp.OrderPropType = value;
+            }
+            get
+            {
+                if (OrderProp == null)
+                    OrderProp = new OrderPropertyInfo();
+                return OrderProp.OrderPropType;
+            }
         }
 
         public String OrderPropTypeName
         {
             get
             {
-                switch (OrderProp.OrderPropType)
+                switch (OrderPropType)
                 {
                     case OrderPropertyTypeEnum.SysOrder:
                         return "01 系统属性:正常";

@@ -166,6 +166,7 @@ namespace Galvilix.Model.OMP.Tests
             Assert.Equal("采购和配送", bill.AppTypeAlias);
             Assert.Equal("退货", bill.BillCateAlias);
             Assert.Equal("正常订单", bill.OrderPropName);
+            Assert.Null(new ApplyBillInfo().OrderPropName);
 
             bill.DeliverDateAlias = new DateTime(2026, 12, 20);
             bill.ValidityDateAlias = new DateTime(2026, 12, 31);
@@ -210,6 +211,10 @@ namespace Galvilix.Model.OMP.Tests
             Assert.Equal(string.Empty, bill.AccDate);
             Assert.Equal(string.Empty, bill.BillYM);
 
+            bill.ValidityDate = "20270105";
+            Assert.Equal("20270105", bill.ValidityDate);
+            bill.Date = new DateTime(2027, 1, 6);
+            Assert.Equal(new DateTime(2027, 1, 6), bill.Date);
             bill.Date = null;
             Assert.Equal(new DateTime(1, 1, 8), bill.Date);
         }

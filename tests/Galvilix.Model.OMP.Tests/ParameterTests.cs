@@ -104,6 +104,9 @@ namespace Galvilix.Model.OMP.Tests
         {
             OrderApplyFlowInfo flow = new OrderApplyFlowInfo();
             Assert.Null(flow.OrderProp);
+            Assert.Null(new OrderApplyFlowInfo().OrderPropName);
+            Assert.Equal("01 系统属性:正常", new OrderApplyFlowInfo().OrderPropTypeName);
+            Assert.Equal("正常订单", new OrderApplyFlowInfo { OrderPropName = "正常订单" }.OrderProp.OrderPropName);
             flow.OrderPropCode = "01";
             Assert.Equal("01", flow.OrderProp.OrderPropCode);
 
