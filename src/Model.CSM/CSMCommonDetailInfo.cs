@@ -25,12 +25,16 @@ namespace Galvilix.Model.CSM
         private double grossRate;
 
         /// <summary>
-        /// 单位换算关系（一个整件包含的基本单位数量）
+        /// 单位换算关系（一个整件包含的基本单位数量），设置后数量 = 整件数量 * 单位换算关系 + 零头数量
         /// </summary>
         public double UnitRate
         {
             get { return unitRate; }
-            set { unitRate = value; }
+            set
+            {
+                unitRate = value;
+                SetAmountFromParts();
+            }
         }
 
         /// <summary>

@@ -21,6 +21,11 @@ namespace Galvilix.Model.OMP.Tests
             common.OddAmount = 5;
             Assert.Equal(29, common.Amount);
             Assert.Equal(2, common.WholeAmount);
+
+            common.PurchPrice = 2;
+            common.UnitRate = 10;
+            Assert.Equal(25, common.Amount);
+            Assert.Equal(50, common.PurchMoney);
         }
 
         [Theory]
